@@ -201,8 +201,7 @@ namespace kendoBatchHeaderTest.Models
             int batchIdIncrementValue = 0;
             do
             {
-                BatchHeader batchHeader = new BatchHeader();
-                batchHeader = CreateBatchHeader(batchIdStartValue, tranIdStartValue, detailTranIdStartValue);
+                BatchHeader batchHeader = CreateBatchHeader(batchIdStartValue, tranIdStartValue, detailTranIdStartValue);
                 batchCollection.Add(batchHeader);
                 // Each batch takes start, start+1 and start+2 for its three transactions and
                 // details, so stepping by 3 keeps every ID unique. Batch 1001 gets transactions
