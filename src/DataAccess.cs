@@ -59,8 +59,7 @@ namespace kendoBatchHeaderTest.Models
                         {
                             if (tranType == TransactionTypes.Issue)
                             {
-                                IssueTransaction issueTran = (IssueTransaction)tran.DetailTran;
-                                return issueTran;
+                                return (IssueTransaction)tran.DetailTran;
                             }
                         }
                     }
@@ -90,8 +89,7 @@ namespace kendoBatchHeaderTest.Models
                         {
                             if (tranType == TransactionTypes.CycleCount)
                             {
-                                CycleCountTran cycleCountTran = (CycleCountTran)tran.DetailTran;
-                                return cycleCountTran;
+                                return (CycleCountTran)tran.DetailTran;
                             }
                         }
                     }
@@ -121,8 +119,7 @@ namespace kendoBatchHeaderTest.Models
                         {
                             if (tranType == TransactionTypes.LocationChange)
                             {
-                                LocationChangeTran locChgTran = (LocationChangeTran)tran.DetailTran;
-                                return locChgTran;
+                                return (LocationChangeTran)tran.DetailTran;
                             }
                         }
                     }
