@@ -150,12 +150,12 @@ namespace kendoBatchHeaderTest.Models
                         }
                     }
 
-                    using (IEnumerator<DetailTranBaseClass> secondEnumerator = soaRespList.GetEnumerator())
+                    using (IEnumerator<DetailTranBaseClass> enumerator = soaRespList.GetEnumerator())
                     {
                         object theItem;
-                        while (secondEnumerator.MoveNext())
+                        while (enumerator.MoveNext())
                         {
-                            theItem = secondEnumerator.Current;
+                            theItem = enumerator.Current;
 
                             object[] rowValues = new object[properties.Length];
 
